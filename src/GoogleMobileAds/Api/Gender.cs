@@ -1,0 +1,12 @@
+/*
+ * Gender values with fixed codes; Unknown is zero, the enum's default.
+ */
+namespace GoogleMobileAds.Api {
+
+	public enum Gender {
+		Unknown = 0,
+		Male = 1,
+		Female = 2
+	}
+
+}

@@ -1,0 +1,17 @@
+/*
+ * Platform hooks: start the ads SDK with an app id, set audio, set iOS background pause.
+ */
+namespace GoogleMobileAds.Common {
+
+	public interface IMobileAdsClient {
+
+		void Initialize (string appId);
+
+		void SetApplicationVolume (float volume);
+
+		void SetApplicationMuted (bool muted);
+
+		void SetiOSAppPauseOnBackground (bool pause);
+	}
+
+}
