@@ -87,7 +87,7 @@ public class QuitingScript : MonoBehaviour
 
         // 緑色の要素をセーブ
         PlayerPrefs.SetInt("GreenBallToruSave", ItemsScript.GetGreenBallToru());
-        PlayerPrefs.SetInt("GetGreenKaraToruSave", ItemsScript.GetGreenKaraToru());
+        PlayerPrefs.SetInt("GreenKaraToruSave", ItemsScript.GetGreenKaraToru());
         PlayerPrefs.SetInt("GreenLightToruSave", ItemsScript.GetGreenLightToru());
         PlayerPrefs.SetInt("GreenLightToruOnSave", ItemsScript.GetGreenLightToruOn());
         PlayerPrefs.SetInt("GreenCubeInSave", ItemsScript.GetGreenCubeIn());
