@@ -8,7 +8,10 @@ public class BlueTests : PlayTest
 	[Fact]
 	public void ViewsOpenAndBackWalksUp()
 	{
-		Press("BlueScript", "BlueInButton SankakuPaneruUp01 SankakuPaneruUp02");
+		Press("BlueScript", "BlueInButton SankakuPaneruUp01");
+		Assert.True(Blue.BlueObject01.activeSelf);
+		Assert.True(Blue.BlueObject02.activeSelf);
+		Press("BlueScript", "SankakuPaneruUp02");
 		Assert.Equal(3, BlueScript.BlueBasho);
 		Assert.True(Blue.BlueObject03.activeSelf);
 		Press("BlueScript", "BlueBackButton BlueBackButton TokeiPaneUp");
@@ -29,8 +32,10 @@ public class BlueTests : PlayTest
 	public void TrianglesSolvedBlackThenWhite()
 	{
 		YellowScript.YSuujiOwaru = 1;
-		Press("BlueScript", "SankakuPaneruUp02 SankakuBlack01 SankakuBlack02 SankakuBlack04 SankakuBlack02 SankakuBlack01 SankakuBlack02 SankakuAniFalse");
+		Press("BlueScript", "SankakuPaneruUp02 SankakuBlack01 SankakuBlack02 SankakuBlack04 SankakuBlack02 SankakuBlack01 SankakuBlack02");
 		Assert.Equal(1, BlueScript.SanBlackOwaru);
+		Press("BlueScript", "SankakuAniFalse");
+		Assert.False(Blue.BlueCaver.activeSelf);
 		Press("BlueScript", "SankakuWhite04 SankakuWhite03 SankakuWhite04 SankakuWhite02 SankakuWhite04 SankakuWhite03 SankakuWhite01");
 		Assert.Equal(1, BlueScript.SanWhiteOwaru);
 		Assert.Equal(1, BlueScript.BlueBasho);
@@ -39,9 +44,12 @@ public class BlueTests : PlayTest
 	}
 
 	[Fact]
-	public void BlackTrianglesNeedTheYellowDial()
+	public void BlackTrianglesNeedTheYellowDialAndTheRightOrder()
 	{
 		Press("BlueScript", "SankakuBlack01 SankakuBlack02 SankakuBlack04 SankakuBlack02 SankakuBlack01 SankakuBlack02");
+		Assert.Equal(0, BlueScript.SanBlackOwaru);
+		YellowScript.YSuujiOwaru = 1;
+		Press("BlueScript", "SankakuBlack01 SankakuBlack02 SankakuBlack04 SankakuBlack03 SankakuBlack02 SankakuBlack01 SankakuBlack02");
 		Assert.Equal(0, BlueScript.SanBlackOwaru);
 	}
 
@@ -54,6 +62,7 @@ public class BlueTests : PlayTest
 		Press("BlueScript", "TokeiPaneUp TokeiLightOn UdeTokeiClick TokeiAniFalse");
 		Assert.True(Blue.BlueTokeiLight.activeSelf);
 		Assert.Equal(1, BlueScript.UdedokeiAniOwaru);
+		Assert.False(Blue.BlueCaver.activeSelf);
 		Press("BlueScript", "TansinClick", 7);
 		Press("BlueScript", "TyousinClick", 9);
 		Press("BlueScript", "BlueTokeiOkClick");

@@ -11,7 +11,11 @@ public class GreenTests : PlayTest
 	public void ViewsShowTheCrackThatGreenHibiPicksAndBackWalksUp()
 	{
 		ItemsScript.GreenHibi = 2;
-		Press("GreenScript", "GreenInButton GreenSoutiUp GreenBackButton GreenUekiUp GreenUekiUra01 GreenUekiUra02");
+		Press("GreenScript", "GreenInButton GreenSoutiUp");
+		Assert.True(Green.GreenObject01.activeSelf && Green.GreenKaiten01.activeSelf);
+		Press("GreenScript", "GreenBackButton GreenUekiUp GreenUekiUra01");
+		Assert.True(Green.GreenBall.activeSelf && Green.GreenKara01.activeSelf);
+		Press("GreenScript", "GreenUekiUra02");
 		Assert.Equal(5, GreenScript.GreenBasho);
 		Assert.True(Green.GreenHibi02.activeSelf);
 		Assert.False(Green.GreenHibi00.activeSelf);

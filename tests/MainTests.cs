@@ -40,8 +40,10 @@ public class MainTests : PlayTest
 		Assert.Equal(4, MainScript.Basho);
 		Assert.Equal(2, YellowScript.YellowZureru);
 		YellowScript.YellowZureru = 3;
+		Script<MainScript>().Anten01.SetActive(true);
 		Press("MainScript", "RightButton Anten01False");
 		Assert.Equal(3, YellowScript.YellowZureru);
+		Assert.False(Script<MainScript>().Anten01.activeSelf);
 	}
 
 	[Fact]
@@ -138,7 +140,13 @@ public class MainTests : PlayTest
 		Assert.Equal(0, PlayerPrefs.GetInt("DentiHairuSave"));
 		Assert.False(banner.IsShown);
 		Assert.Equal(0, AdmobScript.ADNo);
-		Press("EndingScript", "OpenButton CloseButton AntenFalse02 NextScene");
+		Press("EndingScript", "AntenFalse02");
+		Assert.False(Script<EndingScript>().EndObject01.activeSelf);
+		Press("EndingScript", "OpenButton");
+		Assert.True(Script<EndingScript>().EndObject01.activeSelf);
+		Press("EndingScript", "CloseButton");
+		Assert.False(Script<EndingScript>().EndObject01.activeSelf);
+		Press("EndingScript", "NextScene");
 		Assert.Equal("mainScene", player.Scene);
 		Assert.NotSame(banner, AdmobScript.bannerView);
 	}

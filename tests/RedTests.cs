@@ -10,7 +10,10 @@ public class RedTests : PlayTest
 	{
 		Press("RedScript", "RedInButton RedAna01 RedAna02");
 		Assert.Equal(3, RedScript.RedBasho);
-		Press("RedScript", "RedBackButton ThankImage RedBackButton RedSide01 RedSide02");
+		Assert.True(Red.RedObject01.activeSelf && Red.RedObject02.activeSelf);
+		Press("RedScript", "RedBackButton ThankImage RopeUp01 RedSide01");
+		Assert.True(Red.RedObject04.activeSelf && Red.RedObject09.activeSelf && Red.RedObject05.activeSelf);
+		Press("RedScript", "RedSide02");
 		Assert.Equal(4, RedScript.RedBasho);
 		Assert.True(Red.RedObject07.activeSelf);
 		Press("RedScript", "RedBackButton");
@@ -68,7 +71,7 @@ public class RedTests : PlayTest
 	public void RopeSolvedByRightLeftRightRightLeftLeft()
 	{
 		BlueScript.BlueBallNageta = 1;
-		Press("RedScript", "RopeUp02 RopeRtghtClick RopeAniFalse RopeLeftClick RopeAniFalse RopeRtghtClick RopeRtghtClick RopeLeftClick RopeLeftClick");
+		Press("RedScript", "RopeUp02 RopeRtghtClick RopeLeftClick RopeRtghtClick RopeRtghtClick RopeLeftClick RopeLeftClick");
 		Assert.Equal(1, RedScript.RopeOwaru);
 		Assert.Equal(1, PlayerPrefs.GetInt("RopeOwaruSave"));
 	}
@@ -76,8 +79,9 @@ public class RedTests : PlayTest
 	[Fact]
 	public void RopeNeedsTheBlueBallAndLeavingClearsThePulls()
 	{
-		Press("RedScript", "RopeUp02 RopeRtghtClick RopeLeftClick RopeRtghtClick RopeRtghtClick RopeLeftClick RopeLeftClick");
+		Press("RedScript", "RopeUp02 RopeRtghtClick RopeLeftClick RopeRtghtClick RopeRtghtClick RopeLeftClick RopeLeftClick RopeAniFalse");
 		Assert.Equal(0, RedScript.RopeOwaru);
+		Assert.False(Red.RedCaver.activeSelf);
 		BlueScript.BlueBallNageta = 1;
 		Press("RedScript", "RopeUp02 RopeRtghtClick RopeLeftClick RopeRtghtClick RopeRtghtClick RedBackButton RopeUp02 RopeLeftClick RopeLeftClick");
 		Assert.Equal(0, RedScript.RopeOwaru);

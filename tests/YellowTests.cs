@@ -31,6 +31,7 @@ public class YellowTests : PlayTest
 	{
 		ItemsScript.RedAnaMiru = 1;
 		Press("YellowScript", "YellowInButton ParpleClick ColorAniFalse");
+		Assert.False(Yellow.YellowCaver.activeSelf);
 		foreach (string colour in Colours.Split(' '))
 			Press("YellowScript", colour + " ColorAniFalse02");
 		Assert.Equal(1, YellowScript.Color05Owaru);
