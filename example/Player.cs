@@ -18,7 +18,7 @@ public class Player
 		{ "EndScene", new[] { typeof(EndingScript) } },
 	};
 
-	const BindingFlags Handler = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+	const BindingFlags AnyInstance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
 	public string Scene;
 	public Dictionary<string, MonoBehaviour> Scripts;
@@ -64,14 +64,14 @@ public class Player
 		if (command != "Escape")
 		{
 			string[] parts = command.Split('.');
-			MonoBehaviour script;
+			MonoBehaviour script = null;
 			MethodInfo method = null;
 			if (parts.Length == 2 && Scripts.TryGetValue(parts[0], out script))
 				method = script.GetType().GetMethod(parts[1], BindingFlags.Instance | BindingFlags.Public, Type.EmptyTypes);
 			if (method == null)
 				Console.WriteLine(Scene + " has no " + command);
 			else
-				method.Invoke(Scripts[parts[0]], null);
+				method.Invoke(script, null);
 		}
 		MonoBehaviour.RunInvoked();
 		if (SceneManager.requested != null)
@@ -83,7 +83,7 @@ public class Player
 
 	static void Call(MonoBehaviour script, string name)
 	{
-		MethodInfo method = script.GetType().GetMethod(name, Handler, Type.EmptyTypes);
+		MethodInfo method = script.GetType().GetMethod(name, AnyInstance, Type.EmptyTypes);
 		if (method != null)
 			method.Invoke(script, null);
 	}

@@ -5,8 +5,9 @@ Player player = new Player();
 string line;
 while (!player.Quit && (line = Console.ReadLine()) != null)
 {
-	if (line.Trim().Length == 0)
+	string command = line.Trim();
+	if (command.Length == 0)
 		continue;
-	Console.WriteLine("> " + line.Trim());
-	player.Press(line.Trim());
+	Console.WriteLine("> " + command);
+	player.Press(command);
 }
