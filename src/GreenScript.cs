@@ -176,8 +176,8 @@ public class GreenScript : MonoBehaviour
 		}
 		if (GreenBasho == 5) {
 			GreenAnten02.SetActive (true);
-			if (ItemsScript.GreenKaraToru >= 1) {
-				GreenKara01.SetActive (false);
+			if (ItemsScript.GreenKaraToru == 0) {
+				GreenKara02.SetActive (false);
 			}
 			GreenUeki03.SetActive (false);
 			GreenHibi00.SetActive (false);
@@ -185,7 +185,7 @@ public class GreenScript : MonoBehaviour
 			GreenHibi02.SetActive (false);
 			GreenHibi03.SetActive (false);
 			GreenHibi04.SetActive (false);
-			if (ItemsScript.GreenLightToru >= 1) {
+			if (ItemsScript.GreenLightToru == 0) {
 				GreenSairium.SetActive (false);
 			}
 			GreenBasho = 4;

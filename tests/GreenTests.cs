@@ -10,18 +10,18 @@ public class GreenTests : PlayTest
 	[Fact]
 	public void ViewsShowTheCrackThatGreenHibiPicksAndBackWalksUp()
 	{
-		ItemsScript.GreenHibi = 2;
+		ItemsScript.GreenHibi = 4;
 		Press("GreenScript", "GreenInButton GreenSoutiUp");
 		Assert.True(Green.GreenObject01.activeSelf && Green.GreenKaiten01.activeSelf);
 		Press("GreenScript", "GreenBackButton GreenUekiUp GreenUekiUra01");
 		Assert.True(Green.GreenBall.activeSelf && Green.GreenKara01.activeSelf);
 		Press("GreenScript", "GreenUekiUra02");
 		Assert.Equal(5, GreenScript.GreenBasho);
-		Assert.True(Green.GreenHibi02.activeSelf);
+		Assert.True(Green.GreenHibi04.activeSelf && Green.GreenKara02.activeSelf && Green.GreenSairium.activeSelf);
 		Assert.False(Green.GreenHibi00.activeSelf);
 		Press("GreenScript", "GreenBackButton");
 		Assert.Equal(4, GreenScript.GreenBasho);
-		Assert.False(Green.GreenHibi02.activeSelf);
+		Assert.False(Green.GreenHibi04.activeSelf || Green.GreenKara02.activeSelf || Green.GreenSairium.activeSelf);
 		Press("GreenScript", "GreenBackButton GreenBackButton GreenCubeSoutiUp");
 		Assert.True(Green.GreenCubeSouti.activeSelf);
 		Press("GreenScript", "GreenBackButton GreenBackButton");
