@@ -298,7 +298,7 @@ public class YellowScript : MonoBehaviour {
 	/// its parent's origin.
 	/// </summary>
 	public void YSuujiOKButton(){
-		YellowObject04.SetActive (true);
+		YellowObject06.SetActive (true);
 		YellowCube.SetActive (true);
 		YellowCaver.SetActive (false);
 		YSuujiOwaru = 1;

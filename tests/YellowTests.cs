@@ -54,6 +54,7 @@ public class YellowTests : PlayTest
 	public void DialSolvedByTwoEightNineTwo()
 	{
 		Yellow.YellowItem01.localPosition = new Vector2(-110, 770);
+		Press("YellowScript", "YellowInButton YSoutiClick");
 		Press("YellowScript", "YSuujiUgoku01", 2);
 		Press("YellowScript", "YSuujiUgoku02", 8);
 		Press("YellowScript", "YSuujiUgoku03", 9);
@@ -64,6 +65,10 @@ public class YellowTests : PlayTest
 		Assert.Equal(1, PlayerPrefs.GetInt("YSuujiOwaruSave"));
 		Assert.Equal(4, PlayerPrefs.GetInt("RedBottleToruSave"));
 		At(0, 0, Yellow.YellowItem01);
+		Assert.True(Yellow.YellowObject06.activeSelf);
+		Assert.False(Yellow.YellowObject04.activeSelf);
+		Press("YellowScript", "YellowBackButton");
+		Assert.False(Yellow.YellowObject06.activeSelf);
 	}
 
 	[Fact]
