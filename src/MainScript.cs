@@ -293,17 +293,17 @@ public class MainScript : MonoBehaviour
     public void ShortCat04()
     {
         // AD
-        // Admobバナー表示
+        // Admobバナー消し
         if (AdmobScript.ADNo == 1)
         {
             AdmobScript.ADNo = 0;
-            AdmobScript.bannerView.Show();
+            AdmobScript.bannerView.Hide();
         }
-        // Admobバナー消し
+        // Admobバナー表示
         else if (AdmobScript.ADNo == 0)
         {
             AdmobScript.ADNo = 1;
-            AdmobScript.bannerView.Hide();
+            AdmobScript.bannerView.Show();
         }
         
         ItemsScript.RedTokeiToru = 2;
