@@ -251,11 +251,11 @@ public class BlueScript : MonoBehaviour
 				if (TansinNo == 11) {
 					TansinNo = 0;
 					Tansinx = 0;
-					TansinPict.localPosition = new Vector2 ((float)Tansinx, 0);
+					TansinPict.localPosition = new Vector2 (Tansinx, 0);
 				} else if (TansinNo <= 10) {
 					TansinNo++;
-					Tansinx = (Tansinx - 435);
-					TansinPict.localPosition = new Vector2 ((float)Tansinx, 0);
+					Tansinx = Tansinx - 435;
+					TansinPict.localPosition = new Vector2 (Tansinx, 0);
 				}
 			}
 		}
@@ -268,11 +268,11 @@ public class BlueScript : MonoBehaviour
 				if (TyousinNo == 11) {
 					TyousinNo = 0;
 					Tyousinx = 0;
-					TyousinPict.localPosition = new Vector2 ((float)Tyousinx, 0);
+					TyousinPict.localPosition = new Vector2 (Tyousinx, 0);
 				} else if (TyousinNo <= 10) {
 					TyousinNo++;
-					Tyousinx = (Tyousinx - 435);
-					TyousinPict.localPosition = new Vector2 ((float)Tyousinx, 0);
+					Tyousinx = Tyousinx - 435;
+					TyousinPict.localPosition = new Vector2 (Tyousinx, 0);
 				}
 			}
 		}

@@ -203,12 +203,12 @@ public class GreenScript : MonoBehaviour
 		if (Suuji01 == 9) {
 			Suuji01 = 0;
 			Suuji01x = 0;
-			SuujiPict01.localPosition = new Vector2 ((float)Suuji01x, 0);
+			SuujiPict01.localPosition = new Vector2 (Suuji01x, 0);
 		} else {
 			if (Suuji01 <= 8) {
-				Suuji01 = (Suuji01 + 1);
-				Suuji01x = (Suuji01x - 150);
-				SuujiPict01.localPosition = new Vector2 ((float)Suuji01x, 0);
+				Suuji01++;
+				Suuji01x = Suuji01x - 150;
+				SuujiPict01.localPosition = new Vector2 (Suuji01x, 0);
 			}
 		}
 		Debug.Log ("Suuji01++++" + Suuji01);
@@ -218,12 +218,12 @@ public class GreenScript : MonoBehaviour
 		if (Suuji02 == 9) {
 			Suuji02 = 0;
 			Suuji02x = 0;
-			SuujiPict02.localPosition = new Vector2 ((float)Suuji02x, 0);
+			SuujiPict02.localPosition = new Vector2 (Suuji02x, 0);
 		} else {
 			if (Suuji02 <= 8) {
-				Suuji02 = (Suuji02 + 1);
-				Suuji02x = (Suuji02x - 150);
-				SuujiPict02.localPosition = new Vector2 ((float)Suuji02x, 0);
+				Suuji02++;
+				Suuji02x = Suuji02x - 150;
+				SuujiPict02.localPosition = new Vector2 (Suuji02x, 0);
 			}
 		}
 		Debug.Log ("Suuji02+++++" + Suuji02);
@@ -233,12 +233,12 @@ public class GreenScript : MonoBehaviour
 		if (Suuji03 == 9) {
 			Suuji03 = 0;
 			Suuji03x = 0;
-			SuujiPict03.localPosition = new Vector2 ((float)Suuji03x, 0);
+			SuujiPict03.localPosition = new Vector2 (Suuji03x, 0);
 		} else {
 			if (Suuji03 <= 8) {
-				Suuji03 = (Suuji03 + 1);
-				Suuji03x = (Suuji03x - 150);
-				SuujiPict03.localPosition = new Vector2 ((float)Suuji03x, 0);
+				Suuji03++;
+				Suuji03x = Suuji03x - 150;
+				SuujiPict03.localPosition = new Vector2 (Suuji03x, 0);
 			}
 		}
 		Debug.Log ("Suuji03+++++" + Suuji03);
@@ -248,12 +248,12 @@ public class GreenScript : MonoBehaviour
 		if (Suuji04 == 9) {
 			Suuji04 = 0;
 			Suuji04x = 0;
-			SuujiPict04.localPosition = new Vector2 ((float)Suuji04x, 0);
+			SuujiPict04.localPosition = new Vector2 (Suuji04x, 0);
 		} else {
 			if (Suuji04 <= 8) {
-				Suuji04 = (Suuji04 + 1);
-				Suuji04x = (Suuji04x - 150);
-				SuujiPict04.localPosition = new Vector2 ((float)Suuji04x, 0);
+				Suuji04++;
+				Suuji04x = Suuji04x - 150;
+				SuujiPict04.localPosition = new Vector2 (Suuji04x, 0);
 			}
 		}
 		Debug.Log ("Suuji04+++++" + Suuji04);
