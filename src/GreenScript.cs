@@ -204,12 +204,10 @@ public class GreenScript : MonoBehaviour
 			Suuji01 = 0;
 			Suuji01x = 0;
 			SuujiPict01.localPosition = new Vector2 (Suuji01x, 0);
-		} else {
-			if (Suuji01 <= 8) {
-				Suuji01++;
-				Suuji01x = Suuji01x - 150;
-				SuujiPict01.localPosition = new Vector2 (Suuji01x, 0);
-			}
+		} else if (Suuji01 <= 8) {
+			Suuji01++;
+			Suuji01x = Suuji01x - 150;
+			SuujiPict01.localPosition = new Vector2 (Suuji01x, 0);
 		}
 		Debug.Log ("Suuji01++++" + Suuji01);
 	}
@@ -219,12 +217,10 @@ public class GreenScript : MonoBehaviour
 			Suuji02 = 0;
 			Suuji02x = 0;
 			SuujiPict02.localPosition = new Vector2 (Suuji02x, 0);
-		} else {
-			if (Suuji02 <= 8) {
-				Suuji02++;
-				Suuji02x = Suuji02x - 150;
-				SuujiPict02.localPosition = new Vector2 (Suuji02x, 0);
-			}
+		} else if (Suuji02 <= 8) {
+			Suuji02++;
+			Suuji02x = Suuji02x - 150;
+			SuujiPict02.localPosition = new Vector2 (Suuji02x, 0);
 		}
 		Debug.Log ("Suuji02+++++" + Suuji02);
 	}
@@ -234,12 +230,10 @@ public class GreenScript : MonoBehaviour
 			Suuji03 = 0;
 			Suuji03x = 0;
 			SuujiPict03.localPosition = new Vector2 (Suuji03x, 0);
-		} else {
-			if (Suuji03 <= 8) {
-				Suuji03++;
-				Suuji03x = Suuji03x - 150;
-				SuujiPict03.localPosition = new Vector2 (Suuji03x, 0);
-			}
+		} else if (Suuji03 <= 8) {
+			Suuji03++;
+			Suuji03x = Suuji03x - 150;
+			SuujiPict03.localPosition = new Vector2 (Suuji03x, 0);
 		}
 		Debug.Log ("Suuji03+++++" + Suuji03);
 	}
@@ -249,12 +243,10 @@ public class GreenScript : MonoBehaviour
 			Suuji04 = 0;
 			Suuji04x = 0;
 			SuujiPict04.localPosition = new Vector2 (Suuji04x, 0);
-		} else {
-			if (Suuji04 <= 8) {
-				Suuji04++;
-				Suuji04x = Suuji04x - 150;
-				SuujiPict04.localPosition = new Vector2 (Suuji04x, 0);
-			}
+		} else if (Suuji04 <= 8) {
+			Suuji04++;
+			Suuji04x = Suuji04x - 150;
+			SuujiPict04.localPosition = new Vector2 (Suuji04x, 0);
 		}
 		Debug.Log ("Suuji04+++++" + Suuji04);
 	}
