@@ -108,7 +108,7 @@ public class QuitingScript : MonoBehaviour
         PlayerPrefs.SetInt("DentiToruSave", ItemsScript.GetDentiToru());
         PlayerPrefs.SetInt("DentiHairuSave", ItemsScript.GetDentiHairu());
 
-		// 日比のセーブ
+		// ひびのセーブ
         PlayerPrefs.SetInt("GreenHibiSave", ItemsScript.GetGreenHibi());
         
         PlayerPrefs.Save();
@@ -210,7 +210,7 @@ public class QuitingScript : MonoBehaviour
         ItemsScript.DentiToru = 0;
         ItemsScript.DentiHairu = 0;
 
-		// 日比の要素を０初期化
+		// ひびの要素を０初期化
         ItemsScript.GreenHibi = 0;
         
         // クリア
